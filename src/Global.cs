@@ -1,0 +1,3 @@
+public static class Global {
+	public static bool useTimer, isPause, isGameOver, isSuccess;
+}
