@@ -73,12 +73,15 @@ public class StartAppAds : MonoBehaviour
 
 	public class AdDisplayListenerImplementation: StartAppWrapper.AdDisplayListener
 	{
-		public void adHidden() {}
+		public void adHidden()
+		{
+			isInterstitialLoaded = false;
+		}
 
   		public void adDisplayed() {}
 
   		/// <summary>
-  		/// Only a click or a failed load clears the ready flag.
+  		/// A close, a click or a failed load clears the ready flag.
   		/// </summary>
   		public void adClicked()
 		{

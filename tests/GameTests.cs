@@ -34,9 +34,13 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void AdIsReadyOnceLoadedUntilClickedOrFailed() {
+	public void AdIsReadyOnceLoadedUntilShownClickedOrFailed() {
 		var ads = new StartAppAds();
 		ads.init();
+		ads.loadAd();
+		Assert.True(ads.isAdLoaded());
+		ads.showAd();
+		Assert.False(ads.isAdLoaded());
 		ads.loadAd();
 		Assert.True(ads.isAdLoaded());
 		new StartAppAds.AdDisplayListenerImplementation().adClicked();
