@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class Timer : MonoBehaviour {
-	private bool ShowlLabel = true;
+	private bool showLabel = true;
     private Rect rectTime = new Rect((float)(Screen.width / 2 - 100), 70, 100, 100);
     public GUIStyle style;
     [HideInInspector]
@@ -29,17 +29,17 @@ public class Timer : MonoBehaviour {
         
 	}
     void ShowTime() {
-        ShowlLabel = true;
+        showLabel = true;
         Invoke("HideTime", 0.5f);
     }
     void HideTime() {
         // Hides only in the last six seconds, so the half-second ShowTime/HideTime loop makes the
         // label blink then.
-        if (targetTime <= 6f) ShowlLabel = false;
+        if (targetTime <= 6f) showLabel = false;
         Invoke("ShowTime", 0.5f);
     }
     void OnGUI() {
-        if(ShowlLabel)
+        if(showLabel)
             if (Global.useTimer)
                 GUI.Label(rectTime, "Time Left: " + targetTime.ToString("F2"), style);
     }
