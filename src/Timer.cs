@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Timer : MonoBehaviour {
 	private bool showLabel = true;
-    private Rect rectTime = new Rect((float)(Screen.width / 2 - 100), 70, 100, 100);
+    private Rect rectTime = new Rect(Screen.width / 2 - 100, 70, 100, 100);
     public GUIStyle style;
     [HideInInspector]
     public float targetTime = 10.0f;
